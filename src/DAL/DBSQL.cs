@@ -1,0 +1,6 @@
+namespace CyleRa.DAL
+{
+    public class DBSQL
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CyleRa.Helper
+{
+    public class EnergyMeterHelper
+    {
+    }
+}

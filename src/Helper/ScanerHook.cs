@@ -1,0 +1,9 @@
+namespace CyleRa.Helper
+{
+    /// <summary>
+    /// 扫描枪
+    /// </summary>
+    public class ScanerHook
+    {
+    }
+}

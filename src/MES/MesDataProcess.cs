@@ -1,0 +1,6 @@
+namespace CyleRa.MES
+{
+    public class MesDataProcess : IMes
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CyleRa.Models
+{
+    public class DGearEntity
+    {
+    }
+}
