@@ -489,13 +489,13 @@ namespace CyleRa.VirtualDataLibrary
         /// <summary>
         /// 更新配置文件
         /// </summary>
-        /// <param name="INFO"></param>
-        /// <param name="Type"></param>
+        /// <param name="section"></param>
+        /// <param name="key"></param>
         /// <param name="value"></param>
-        public static void UpdateConfig(string INFO, string Type, string value)
+        public static void UpdateConfig(string section, string key, string value)
         {
             // 设置配置项
-            Configxml[INFO][Type] = value;
+            Configxml[section][key] = value;
             //写
             WriteXmlFile(Configxml, xmlFilePath);
         }
