@@ -548,7 +548,7 @@ namespace CyleRa.VirtualDataLibrary
                 // Each key falls back to its built-in default when the MES_CONFIG section or the
                 // key is missing. The values are taken as plain strings with no conversion, so
                 // this block can only throw if Configxml itself is null.
-                MesConfig mesConfig = new MesConfig
+                MesConfig currentMesConfig = new MesConfig
                 {
                     siteCode = GetConfigValue(Configxml, "MES_CONFIG", "SiteCode", "49J"),
                     lineCode = GetConfigValue(Configxml, "MES_CONFIG", "LineCode", "PW-491"),
@@ -569,16 +569,12 @@ namespace CyleRa.VirtualDataLibrary
                     Anemometer = GetConfigValue(Configxml, "MES_CONFIG", "Anemometer", "491VIM01"),
                     DMCJetCodeURL = GetConfigValue(Configxml, "MES_CONFIG", "DMCJetCode", "0"),
                 };
-                // The class name is needed here because the local variable above hides the static
-                // field of the same name. Without it, the assignment would only set the local.
-                CommonMethods.mesConfig = mesConfig;
-                return mesConfig;
+                mesConfig = currentMesConfig;
+                return currentMesConfig;
             }
             catch (Exception)
             {
-                // The local declared inside the try block is out of scope here, so this clears the
-                // shared static field. After a failed read, callers and later readers of the field
-                // both see null.
+                // After a failed read, callers and later readers of the field both see null.
                 mesConfig = null;
                 return null;
             }
